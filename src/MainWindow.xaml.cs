@@ -90,6 +90,16 @@ namespace 提防冲刷深度2013版计算软件
                 groupBox1.Focus();
                 return;
             }
+            double v;
+            foreach (TextBox t in new[] { textBox1, textBox2, textBox3, textBox4, textBox5, textBox6, textBox7, textBox8 })
+            {
+                if (!double.TryParse(t.Text, out v))
+                {
+                    MessageBox.Show("参数输入错误,请输入数值！", "警告！");
+                    t.Focus();
+                    return;
+                }
+            }
             if ((Convert.ToDouble(textBox6.Text) < 0.166) | (Convert.ToDouble(textBox6.Text)>0.25))
             {
                 MessageBox.Show("系数n输入错误，请输入正确数值！","警告！");
