@@ -144,7 +144,7 @@ namespace 提防冲刷深度2013版计算软件
                 // m. Math.Round to 3 places rounds midpoints to even.
                 hs = System.Math.Round((H0 * (System.Math.Pow((Ucp / Uc), n) - 1)), 3);
                 // hs is joined to the unit text with current-culture number formatting.
-                textBox9.Text = Convert.ToString(hs+"米");
+                textBox9.Text = hs + "米";
                 return;
             }
             if (radioButton2.IsChecked==true)
@@ -153,7 +153,7 @@ namespace 提防冲刷深度2013版计算软件
                 Ucp = U * 2 * z / (1 + z);
                 Uc = (System.Math.Pow((H0 / D50), 0.14)) * (System.Math.Sqrt((17.6 * (rs - r) / r * D50) + 6.05e-7 * (10 + H0) / (System.Math.Pow(D50, 0.72))));
                 hs = System.Math.Round((H0 * (System.Math.Pow((Ucp / Uc), n) - 1)), 3);
-                textBox9.Text = Convert.ToString(hs + "米");
+                textBox9.Text = hs + "米";
                 return;
             }
             if (radioButton3.IsChecked == true)
@@ -162,7 +162,7 @@ namespace 提防冲刷深度2013版计算软件
                 Ucp = U * 2 * z / (1 + z);
                 Uc = (System.Math.Pow((H0 / D50), 0.14)) * (System.Math.Sqrt((17.6 * (rs - r) / r * D50) + 6.05e-7 * (10 + H0) / (System.Math.Pow(D50, 0.72))));
                 hs = System.Math.Round((H0 * (System.Math.Pow((Ucp / Uc), n) - 1)), 3);
-                textBox9.Text = Convert.ToString(hs + "米");
+                textBox9.Text = hs + "米";
                 return;
             }
             if (radioButton4.IsChecked == true)
@@ -171,7 +171,7 @@ namespace 提防冲刷深度2013版计算软件
                 Ucp = U * 2 * z / (1 + z);
                 Uc = (System.Math.Pow((H0 / D50), 0.14)) * (System.Math.Sqrt((17.6 * (rs - r) / r * D50) + 6.05e-7 * (10 + H0) / (System.Math.Pow(D50, 0.72))));
                 hs = System.Math.Round((H0 * (System.Math.Pow((Ucp / Uc), n) - 1)), 3);
-                textBox9.Text = Convert.ToString(hs + "米");
+                textBox9.Text = hs + "米";
                 return;
             }
             if (radioButton5.IsChecked == true)
@@ -180,7 +180,7 @@ namespace 提防冲刷深度2013版计算软件
                 Ucp = U * 2 * z / (1 + z);
                 Uc = (System.Math.Pow((H0 / D50), 0.14)) * (System.Math.Sqrt((17.6 * (rs - r) / r * D50) + 6.05e-7 * (10 + H0) / (System.Math.Pow(D50, 0.72))));
                 hs = System.Math.Round((H0 * (System.Math.Pow((Ucp / Uc), n) - 1)), 3);
-                textBox9.Text = Convert.ToString(hs + "米");
+                textBox9.Text = hs + "米";
                 return;
             }
             if (radioButton6.IsChecked == true)
@@ -189,7 +189,7 @@ namespace 提防冲刷深度2013版计算软件
                 Ucp = U * 2 * z / (1 + z);
                 Uc = (System.Math.Pow((H0 / D50), 0.14)) * (System.Math.Sqrt((17.6 * (rs - r) / r * D50) + 6.05e-7 * (10 + H0) / (System.Math.Pow(D50, 0.72))));
                 hs = System.Math.Round((H0 * (System.Math.Pow((Ucp / Uc), n) - 1)), 3);
-                textBox9.Text = Convert.ToString(hs + "米");
+                textBox9.Text = hs + "米";
                 return;
             }
             if (radioButton7.IsChecked == true)
@@ -198,7 +198,7 @@ namespace 提防冲刷深度2013版计算软件
                 Ucp = U * 2 * z / (1 + z);
                 Uc = (System.Math.Pow((H0 / D50), 0.14)) * (System.Math.Sqrt((17.6 * (rs - r) / r * D50) + 6.05e-7 * (10 + H0) / (System.Math.Pow(D50, 0.72))));
                 hs = System.Math.Round((H0 * (System.Math.Pow((Ucp / Uc), n) - 1)), 3);
-                textBox9.Text = Convert.ToString(hs + "米");
+                textBox9.Text = hs + "米";
                 return;
             }
             if (radioButton8.IsChecked == true)
@@ -207,7 +207,7 @@ namespace 提防冲刷深度2013版计算软件
                 Ucp = U * 2 * z / (1 + z);
                 Uc = (System.Math.Pow((H0 / D50), 0.14)) * (System.Math.Sqrt((17.6 * (rs - r) / r * D50) + 6.05e-7 * (10 + H0) / (System.Math.Pow(D50, 0.72))));
                 hs = System.Math.Round((H0 * (System.Math.Pow((Ucp / Uc), n) - 1)), 3);
-                textBox9.Text = Convert.ToString(hs + "米");
+                textBox9.Text = hs + "米";
                 return;
             }
             if (radioButton9.IsChecked == true)
@@ -216,7 +216,7 @@ namespace 提防冲刷深度2013版计算软件
                 Ucp = U * 2 * z / (1 + z);
                 Uc = (System.Math.Pow((H0 / D50), 0.14)) * (System.Math.Sqrt((17.6 * (rs - r) / r * D50) + 6.05e-7 * (10 + H0) / (System.Math.Pow(D50, 0.72))));
                 hs = System.Math.Round((H0 * (System.Math.Pow((Ucp / Uc), n) - 1)), 3);
-                textBox9.Text = Convert.ToString(hs + "米");
+                textBox9.Text = hs + "米";
                 return;
             }
         }
